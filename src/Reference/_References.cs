@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace Reference
+{
+    public static class Tags
+    {
+        /// <summary>
+        /// Same value as the tag checked when picking up weapons.
+        /// </summary>
+        public static readonly string CharacterTag = "Character";
+    }
+
+    public enum GameState
+    {
+        Lobby,
+        Match
+    }
+
+    public enum DeliType
+    {
+        Hand,
+        Head
+    }
+}
