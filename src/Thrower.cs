@@ -9,9 +9,9 @@ public class Thrower : MonoBehaviour
     public void Throw()
     {
         // The Rigidbody may sit on a child of the spawned prefab.
-        Rigidbody throwableObject = Instantiate(throwable, transform.position, transform.rotation).GetComponentInChildren<Rigidbody>();
-        throwableObject.AddForce(transform.forward * throwForce, ForceMode.Impulse);
+        Rigidbody throwableBody = Instantiate(throwable, transform.position, transform.rotation).GetComponentInChildren<Rigidbody>();
+        throwableBody.AddForce(transform.forward * throwForce, ForceMode.Impulse);
         // Impulse torque about the thrower's up axis adds spin.
-        throwableObject.AddTorque(transform.up * throwTorque, ForceMode.Impulse);
+        throwableBody.AddTorque(transform.up * throwTorque, ForceMode.Impulse);
     }
 }
