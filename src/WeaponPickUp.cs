@@ -17,7 +17,7 @@ public class WeaponPickUp : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         // The character must have a PickupPoint among its children.
-        if(other.CompareTag("Character"))
+        if(other.CompareTag(Reference.Tags.CharacterTag))
         {
             Transform pickUpPoint = other
                 .GetComponentInChildren<PickupPoint>()

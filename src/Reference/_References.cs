@@ -5,7 +5,7 @@ namespace Reference
     public static class Tags
     {
         /// <summary>
-        /// Same value as the tag checked when picking up weapons.
+        /// The tag checked when picking up weapons.
         /// </summary>
         public static readonly string CharacterTag = "Character";
     }
