@@ -24,7 +24,7 @@ public class WeaponPickUp : MonoBehaviour
                 .transform;
 
             // Parenting makes the weapon follow the pickup point.
-            this.transform.parent = pickUpPoint.transform;
+            transform.parent = pickUpPoint;
             transform.localPosition = Vector3.zero;
             // A fixed local pose relative to the pickup point.
             transform.localRotation = 
